@@ -47,7 +47,7 @@ namespace Microsoft.Practices.CompositeUI
             List<KeyValuePair<object, MethodInfo>> subscribers;
             if ( _subscriptions.TryGetValue( topic, out subscribers ) )
             {
-                foreach ( KeyValuePair<object, MethodInfo> subscriber in subscribers.ToArray() )
+                foreach ( KeyValuePair<object, MethodInfo> subscriber in subscribers )
                 {
                     subscriber.Value.Invoke( subscriber.Key, new object[] { sender, e } );
                 }
