@@ -59,7 +59,7 @@ namespace LANNOLOR.Amelia.DataModule.Services
 
         public double? GetDouble( string MUID, string column, bool allowNull )
         {
-            return (double?)GetField( this, MUID, column ) ?? ( allowNull ? null : (double?)0 );
+            return (double?)GetField( this, MUID, column );
         }
 
         public void SetValue( string MUID, string column, string value )
@@ -74,7 +74,7 @@ namespace LANNOLOR.Amelia.DataModule.Services
 
         public void SetValue( string MUID, string column, double? value, bool allowNull )
         {
-            SetField( MUID, column, value ?? ( allowNull ? null : (double?)0 ) );
+            SetField( MUID, column, value );
         }
 
         /// <summary>

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 namespace LANNOLOR.Amelia.DataModule.Interface.Services
 {
     /// <summary>
-    /// The m_Configuration table: configuration items by MUID, each with its group, value and default value
+    /// The m_Configuration table: configuration items by MUID, each with its group, value and default value;
+    /// an empty field reads as null (ConfigPresenter passes allowNull true)
     /// </summary>
     public interface IMConfigurationTable
     {
