@@ -66,6 +66,7 @@ namespace LANNOLOR.Amelia.Tools.ConfigTool.Tests
             string fileName = Path.GetTempFileName();
             File.WriteAllLines( fileName, new[] { "; AutoSaveInterval = 1", "[General]", "AutoSave = OFF", "", "ShowGrid = on", "Unknown = 3", "Language = FR" } );
             _presenter.ImportFile( fileName );
+            new FileStream( fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None ).Dispose();
             File.Delete( fileName );
 
             Assert.Equal( 0, _presenter.GetValue( "AutoSave" ) );

@@ -174,8 +174,8 @@ namespace LANNOLOR.Amelia.Tools.ConfigTool
 
         public void ImportFile( string fileName )
         {
-            FileStream fs = File.OpenRead(fileName);
-            StreamReader sr = new StreamReader(fs);
+            using (FileStream fs = File.OpenRead(fileName))
+            using (StreamReader sr = new StreamReader(fs))
             while (!sr.EndOfStream)
             {
                 string line = sr.ReadLine();
