@@ -56,7 +56,7 @@ namespace LANNOLOR.Amelia.Tools.ConfigTool
             set
             {
                 _presenter = value;
-                _presenter.View = this as IConfigView;
+                _presenter.View = this;
             }
         }
 
