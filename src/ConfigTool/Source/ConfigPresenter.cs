@@ -137,7 +137,7 @@ namespace LANNOLOR.Amelia.Tools.ConfigTool
 				}
 				else
 				{
-					config.SetValue( MUID, "ValueInt", new int?( valInt ) );
+					config.SetValue( MUID, "ValueInt", valInt );
 					return true;
 				}
 			}
@@ -151,7 +151,7 @@ namespace LANNOLOR.Amelia.Tools.ConfigTool
 				}
 				else
 				{
-					config.SetValue( MUID, "ValueDouble", new double?( double.Parse(value) ), true );
+					config.SetValue( MUID, "ValueDouble", valDouble, true );
 					return true;
 				}
 			}
